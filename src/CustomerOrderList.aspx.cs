@@ -1,0 +1,72 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace Exam_Test
+{
+	public partial class CustomerOrderList : System.Web.UI.Page
+	{
+		protected void Page_Load(object sender, EventArgs e)
+		{
+			if (!IsPostBack)
+			{
+				this.BindGrid();
+			}
+		}
+
+		private void BindGrid()
+		{
+			string constr = "Data Source=db-server.example\\MSSQLSERVER02;Initial Catalog=ExamTest;Integrated Security=True";
+			SqlConnection knn = new SqlConnection(constr);
+			SqlCommand cmd = new SqlCommand();
+			cmd.CommandType = CommandType.StoredProcedure;
+			cmd.CommandText = "SP_View";
+			cmd.Connection = knn;
+			try
+			{
+				knn.Open();
+				GridView1.EmptyDataText = "No Records Found";
+				GridView1.DataSource = cmd.ExecuteReader();
+				GridView1.DataBind();
+			}
+			catch (Exception ex)
+			{
+				throw ex;
+			}
+			finally
+			{
+				knn.Close();
+				knn.Dispose();
+
+			}
+
+		}
+
+		protected void OnRowDeleting(object sender, GridViewDeleteEventArgs e)
+		{
+			int custid = Convert.ToInt32(GridView1.DataKeys[e.RowIndex].Values[0]);
+			string constr = "Data Source=db-server.example\\MSSQLSERVER02;Initial Catalog=ExamTest;Integrated Security=True";
+			using (SqlConnection con = new SqlConnection(constr))
+			{
+				using (SqlCommand cmd = new SqlCommand("DELETE FROM Orders WHERE ID = @ID"))
+				{
+					cmd.Parameters.AddWithValue("@ID", custid);
+					cmd.Connection = con;
+					con.Open();
+					cmd.ExecuteNonQuery();
+					con.Close();
+				}
+			}
+			this.BindGrid();
+		}
+
+		protected void btnaddnew_Click(object sender, EventArgs e)
+		{
+			Response.Redirect("CustomerOrder.aspx");
+		}
+	
+	}
+}
