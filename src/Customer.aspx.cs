@@ -69,8 +69,8 @@ namespace Exam_Test
 
 			obj_Order objO = new obj_Order();
 			objO.Remarks = txtremarks.Text;
-			objO.Product_ID = 1;
-			objO.Customer_ID =  2;
+			objO.Product_ID = resultP;
+			objO.Customer_ID =  result;
 			bal_order objB = new bal_order();
 			int myresult = objB.Insert(objO);
 		}

@@ -3,7 +3,8 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
-using System.Data.SqlClient;
+using System.Configuration;
+using MySqlConnector;
 
 namespace Exam_Test
 {
@@ -19,9 +20,9 @@ namespace Exam_Test
 
 		private void BindGrid()
 		{
-			string constr = "Data Source=db-server.example\\MSSQLSERVER02;Initial Catalog=ExamTest;Integrated Security=True";
-			SqlConnection knn = new SqlConnection(constr);
-			SqlCommand cmd = new SqlCommand();
+			string constr = ConfigurationManager.ConnectionStrings["ExamTest"].ConnectionString;
+			MySqlConnection knn = new MySqlConnection(constr);
+			MySqlCommand cmd = new MySqlCommand();
 			cmd.CommandType = CommandType.StoredProcedure;
 			cmd.CommandText = "SP_View";
 			cmd.Connection = knn;
@@ -48,10 +49,10 @@ namespace Exam_Test
 		protected void OnRowDeleting(object sender, GridViewDeleteEventArgs e)
 		{
 			int custid = Convert.ToInt32(GridView1.DataKeys[e.RowIndex].Values[0]);
-			string constr = "Data Source=db-server.example\\MSSQLSERVER02;Initial Catalog=ExamTest;Integrated Security=True";
-			using (SqlConnection con = new SqlConnection(constr))
+			string constr = ConfigurationManager.ConnectionStrings["ExamTest"].ConnectionString;
+			using (MySqlConnection con = new MySqlConnection(constr))
 			{
-				using (SqlCommand cmd = new SqlCommand("DELETE FROM Orders WHERE ID = @ID"))
+				using (MySqlCommand cmd = new MySqlCommand("DELETE FROM Orders WHERE ID = @ID"))
 				{
 					cmd.Parameters.AddWithValue("@ID", custid);
 					cmd.Connection = con;
@@ -65,7 +66,7 @@ namespace Exam_Test
 
 		protected void btnaddnew_Click(object sender, EventArgs e)
 		{
-			Response.Redirect("CustomerOrder.aspx");
+			Response.Redirect("Customer.aspx");
 		}
 	
 	}
