@@ -6,6 +6,6 @@ cd "$(dirname "$0")"
 dotnet build src
 pgrep mariadbd >/dev/null || service mariadb start
 mysql < schema.sql
-trap 'kill 0' EXIT
 fastcgi-mono-server4 /applications=/:$PWD/src /socket=tcp:127.0.0.1:9000 &
+trap "kill $!" EXIT
 nginx -c $PWD/nginx.conf -g 'daemon off;'
