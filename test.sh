@@ -25,7 +25,7 @@ list | grep "$(row Ann Pen first)" | grep -q "$(row Bob Ink second)"; check "new
 a=$(sql "SELECT MIN(ID) FROM Orders")
 
 list | grep -q "href=\"Customer.aspx?ID=$a\"" && curl -s "$u/Customer.aspx?ID=$a" | tr -d '\n' | grep -q 'value="Ann".*value="Pen".*value="first".*value="Update"'; check "order opened by the list's link" $?
-page=$(curl -s "$u/Customer.aspx?ID=0"); ! grep -q 'type="text"[^>]*value' <<< "$page" && grep -q 'value="Submit"' <<< "$page"; check "unknown ID opens an empty form" $?
+page=$(curl -s "$u/Customer.aspx?ID=999999"); ! grep -q 'type="text"[^>]*value' <<< "$page" && grep -q 'value="Submit"' <<< "$page"; check "unknown ID opens an empty form" $?
 
 order "?ID=$a" Cy Cup third Update | grep -q 'value="Submit"' && list | grep "$(row Cy Cup third)" | grep -q "$(row Bob Ink second)"; check "update changes only that order" $?
 
