@@ -21,14 +21,14 @@ namespace Exam_Test
 		private void BindGrid()
 		{
 			string constr = ConfigurationManager.ConnectionStrings["ExamTest"].ConnectionString;
-			MySqlConnection knn = new MySqlConnection(constr);
+			MySqlConnection con = new MySqlConnection(constr);
 			MySqlCommand cmd = new MySqlCommand();
 			cmd.CommandType = CommandType.StoredProcedure;
 			cmd.CommandText = "SP_View";
-			cmd.Connection = knn;
+			cmd.Connection = con;
 			try
 			{
-				knn.Open();
+				con.Open();
 				GridView1.EmptyDataText = "No Records Found";
 				GridView1.DataSource = cmd.ExecuteReader();
 				GridView1.DataBind();
@@ -39,8 +39,8 @@ namespace Exam_Test
 			}
 			finally
 			{
-				knn.Close();
-				knn.Dispose();
+				con.Close();
+				con.Dispose();
 
 			}
 
