@@ -20,8 +20,7 @@ namespace Exam_Test
 				try
 				{
 					bal_Customer bal = new bal_Customer();
-					DataTable dt = new DataTable();
-					dt = bal.GetById(cust_id);
+					DataTable dt = bal.GetById(cust_id);
 					if (dt.Rows.Count > 0)
 					{
 						txtcustomer.Text = dt.Rows[0]["First_Name"].ToString();
